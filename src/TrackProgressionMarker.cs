@@ -168,10 +168,7 @@ namespace Torrimex.Navsuite.Applications.Entertainment.EntertainmentControls
 			// Skips a zero width to avoid dividing by zero.
 			if (this.Width > 0)
 			{
-				// e.X*100 divides as integers before it is stored as a double, so the result is
-				// truncated and the Math.Round below never changes it. For example, a click at
-				// x=139 on width 280 gives 49.
-				percKnob_Position = (e.X*100)/ this.Width;
+				percKnob_Position = (e.X*100.0)/ this.Width;
 				i_percKnob_Position = (int)Math.Round(percKnob_Position,0);
 
 				// Listeners are notified before Value is updated, so during the event Value still
@@ -196,7 +193,7 @@ namespace Torrimex.Navsuite.Applications.Entertainment.EntertainmentControls
 
 			if (this.Width > 0)
 			{
-				percKnob_Position = (e.X*100)/ this.Width;
+				percKnob_Position = (e.X*100.0)/ this.Width;
 				i_percKnob_Position = (int)Math.Round(percKnob_Position,0);
 
 				if (TrackProgressMarkerValueChangedEvent != null)

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Torrimex.Navsuite.Applications.Entertainment.EntertainmentControls;
 using Xunit;
@@ -32,10 +34,41 @@ public class TrackProgressionMarkerTests
 	}
 
 	[Fact]
+	public void MouseDownOnTheControlOrTheFillReportsTheRoundedPercentageThenSetsValue()
+	{
+		TrackProgressionMarker marker = new TrackProgressionMarker();
+		List<string> seen = new List<string>();
+		marker.TrackProgressMarkerValueChanged += delegate(object sender, TrackProgressMarkerValueChangedEventArgs e)
+		{
+			seen.Add(e.NewValue + " while " + marker.Value);
+		};
+		marker.Value = 10;
+		MouseDown(marker, 139);
+		Assert.Equal(new[] { "50 while 10" }, seen);
+		Assert.Equal(50, marker.Value);
+
+		MouseDown(marker.Controls[0], 139 / 2);
+		Assert.Equal(new[] { "50 while 10", "25 while 50" }, seen);
+		Assert.Equal(25, marker.Value);
+
+		marker.Width = 0;
+		MouseDown(marker, 0);
+		Assert.Equal(2, seen.Count);
+		Assert.Equal(25, marker.Value);
+	}
+
+	[Fact]
 	public void TheFillFollowsTheHostsHeight()
 	{
 		TrackProgressionMarker marker = new TrackProgressionMarker();
 		marker.Height = 60;
 		Assert.Equal(60, marker.Controls[0].Height);
+	}
+
+	// Raises the mouse-down as Windows Forms does, through the control's own OnMouseDown.
+	static void MouseDown(Control control, int x)
+	{
+		MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+		onMouseDown.Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, 20, 0) });
 	}
 }
