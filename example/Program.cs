@@ -9,6 +9,7 @@ static class Program
 	[STAThread]
 	static void Main(string[] args)
 	{
+		int value = args.Length > 0 ? int.Parse(args[0]) : 0;
 		Form form = new Form();
 		form.Text = "TrackProgressionMarker";
 		form.ClientSize = new Size(420, 160);
@@ -27,7 +28,7 @@ static class Program
 
 		foreach (TrackProgressionMarker marker in new TrackProgressionMarker[] { designerSize, hostSized })
 		{
-			marker.Value = args.Length > 0 ? int.Parse(args[0]) : 0;
+			marker.Value = value;
 			marker.TrackProgressMarkerValueChanged += delegate(object sender, TrackProgressMarkerValueChangedEventArgs e)
 			{
 				reported.Text = "NewValue: " + e.NewValue;
