@@ -94,19 +94,18 @@ namespace Torrimex.Navsuite.Applications.Entertainment.EntertainmentControls
 				// pixels.
 				int progressLabelWidth = (int)((value/100f)*(this.Width))+ thumbWidth;
 
+				_value = value;
 				_progressLabel.Width = progressLabelWidth;
                 // This pumps pending messages so the bar repaints at once. Other handlers can run
-                // here before _value is stored.
+                // here; _value is already stored, so a Value they set is the one that stays.
                 Application.DoEvents();
-				_value = value;
 			}
 		}
 
 		private int thumbWidth{
 			get
 			{
-				// The width is computed on first use and then cached, so a later resize does not
-				// change it.
+				// The width is computed on first use and then cached until the control is resized.
 				if (_thumbWidth == -1)
 					_thumbWidth = (int)((this.Width) * 0.005f);
 
@@ -150,8 +149,10 @@ namespace Torrimex.Navsuite.Applications.Entertainment.EntertainmentControls
 		{
 			base.OnResize(e);
 
-			// Keeps the filled bar at full height when the control is resized.
+			// Keeps the filled bar at full height and at Value percent of the new width.
 			_progressLabel.Height = this.Height;
+			_thumbWidth = -1;
+			_progressLabel.Width = (int)((_value/100f)*(this.Width))+ thumbWidth;
 		}
 		
 		public event TrackProgressMarkerValueChangedEventHandler TrackProgressMarkerValueChanged

@@ -31,6 +31,13 @@ public class TrackProgressionMarkerTests
 		Assert.Equal(100, marker.Value);
 		marker.Value = -5;
 		Assert.Equal(0, marker.Value);
+
+		// A set that runs while the setter pumps messages is the one that stays.
+		marker.CreateControl();
+		marker.BeginInvoke(new MethodInvoker(delegate { marker.Value = 80; }));
+		marker.Value = 30;
+		Assert.Equal(80, marker.Value);
+		Assert.Equal(225, marker.Controls[0].Width);
 	}
 
 	[Fact]
@@ -58,11 +65,13 @@ public class TrackProgressionMarkerTests
 	}
 
 	[Fact]
-	public void TheFillFollowsTheHostsHeight()
+	public void TheFillFollowsTheHostsSize()
 	{
 		TrackProgressionMarker marker = new TrackProgressionMarker();
-		marker.Height = 60;
+		marker.Value = 50;
+		marker.Size = new Size(400, 60);
 		Assert.Equal(60, marker.Controls[0].Height);
+		Assert.Equal(202, marker.Controls[0].Width);
 	}
 
 	// Raises the mouse-down as Windows Forms does, through the control's own OnMouseDown.
